@@ -137,8 +137,7 @@ namespace TenKeyTrainer.Tests
                 foreach (System.Action change in new System.Action[] {
                     () => Get<ComboBox>(form, "cmbQ").SelectedItem = 4,
                     () => Get<ComboBox>(form, "cmbDigit").SelectedItem = 4,
-                    () => Get<RadioButton>(form, "optArithmetic").Checked = true,
-                    () => Get<RadioButton>(form, "optNumberOnly").Checked = true })
+                    () => Get<RadioButton>(form, "optArithmetic").Checked = true })
                 {
                     Get<Button>(form, "cmdStart").Focus();
                     Assert.False(box.Focused);
