@@ -35,7 +35,7 @@ namespace TenKeyTrainer.Tests
         static bool Type(Form form, char ch)
         {
             var box = Get<TextBox>(form, "txtInput");
-            Raise(form, "OnKeyDown", new KeyEventArgs((Keys)char.ToUpper(ch)));
+            Press(form, (Keys)char.ToUpper(ch));
             var press = new KeyPressEventArgs(ch);
             Raise(box, "OnKeyPress", press);
             if (press.Handled) return false;
