@@ -12,6 +12,8 @@ namespace TenKeyTrainer
         int NowQ;
         int Digit;
         bool Started;
+        // The mode the run was started in; the radio buttons may change during the run.
+        bool Arithmetic;
 
         [DllImport("imm32.dll", CharSet = CharSet.Auto)]
         static extern IntPtr ImmGetContext(IntPtr hWnd);
@@ -110,11 +112,11 @@ namespace TenKeyTrainer
             string target = Problems[NowQ];
             string newInput = txtInput.Text + e.KeyChar;
 
-            if (optNumberOnly.Checked)
+            if (!Arithmetic)
             {
                 if (!char.IsDigit(e.KeyChar)) { e.Handled = true; return; }
             }
-            else if (optArithmetic.Checked)
+            else
             {
                 // This must cover every symbol that MakeRandomNumber can produce.
                 if (!"0123456789+-*/.".Contains(e.KeyChar.ToString())) { e.Handled = true; return; }
@@ -157,6 +159,7 @@ namespace TenKeyTrainer
             // The items are the boxed ints 1 to 20 added in InitCustom.
             TotalQ = Convert.ToInt32(cmbQ.SelectedItem);
             Digit = Convert.ToInt32(cmbDigit.SelectedItem);
+            Arithmetic = optArithmetic.Checked;
             Problems.Clear();
             // One Random serves the whole batch, so problems don't share a time-based seed.
             Random rnd = new Random();

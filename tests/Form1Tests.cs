@@ -156,12 +156,13 @@ namespace TenKeyTrainer.Tests
                 Get<ComboBox>(form, "cmbQ").SelectedItem = 20;
                 Get<ComboBox>(form, "cmbDigit").SelectedItem = 20;
                 Press(form, Keys.Enter);
+                // Changing the option during a run leaves that run's symbol keys accepted.
+                Get<RadioButton>(form, "optNumberOnly").Checked = true;
                 var problems = AnswerAll(form);
                 Assert.Contains(problems, p => p.IndexOfAny("+-*/.".ToCharArray()) >= 0);
                 Assert.All(problems, p => Assert.Matches(@"^\d([+\-*/.]?\d)*[+\-*/.]?$", p));
                 Assert.All(problems, p => Assert.Equal(20, p.Length));
 
-                Get<RadioButton>(form, "optNumberOnly").Checked = true;
                 Get<ComboBox>(form, "cmbDigit").SelectedItem = 1;
                 Press(form, Keys.Enter);
                 Assert.All("+-*/.", ch => Assert.False(Type(form, ch)));
