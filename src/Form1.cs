@@ -204,7 +204,7 @@ namespace TenKeyTrainer
                 // In arithmetic mode about 30% of draws pick a symbol.
                 if (optArithmetic.Checked && rnd.NextDouble() < 0.3)
                 {
-                    char op = "+-*/.".ToCharArray()[rnd.Next(5)];
+                    char op = "+-*/."[rnd.Next(5)];
                     // A symbol is never placed first or after another symbol, so digit 3 can give
                     // "4+7" but not "+47" or "4+-".
                     if (temp.Length > 0 && "+-*/.".IndexOf(temp[temp.Length - 1]) < 0)
