@@ -202,7 +202,7 @@ namespace TenKeyTrainer
             while (temp.Length < digit)
             {
                 // In arithmetic mode about 30% of draws pick a symbol.
-                if (optArithmetic.Checked && rnd.NextDouble() < 0.3)
+                if (Arithmetic && rnd.NextDouble() < 0.3)
                 {
                     char op = "+-*/."[rnd.Next(5)];
                     // A symbol is never placed first or after another symbol, so digit 3 can give
